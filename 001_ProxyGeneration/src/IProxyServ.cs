@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace ProxyGeneration {
+
+
+  [ServiceContract()]
+  public interface IProxyServ {
+    [OperationContract()]
+    void HelloWorld();
+  }
+}

@@ -1,0 +1,8 @@
+namespace ProxyGeneration {
+
+
+    public class ProxyServ : IProxyServ {
+        public void HelloWorld() {
+        }
+    }
+}
