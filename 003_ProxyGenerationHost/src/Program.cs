@@ -27,7 +27,11 @@ namespace ProxyGenerationHost
             }
             finally
             {
-                if (host.State != CommunicationState.Closed)
+                if (host.State == CommunicationState.Faulted)
+                {
+                    host.Abort();
+                }
+                else if (host.State != CommunicationState.Closed)
                 {
                     host.Close();
                 }
