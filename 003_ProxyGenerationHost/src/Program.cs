@@ -51,10 +51,7 @@ namespace ProxyGenerationHost
             }
             foreach(var endpoint in host.Description.Endpoints)
             {
-                var sAddress = endpoint.Address.ToString();
-                var sBinding = endpoint.Binding.Name;
-
-                strBuilder.AppendFormat("\r\nEndpoint({0}): {1}", sBinding, sAddress);
+                strBuilder.AppendFormat("\r\nEndpoint({0}): {1}", endpoint.Binding.Name, endpoint.Address.ToString());
             }
 
             Console.WriteLine(strBuilder.ToString());
